@@ -2,6 +2,8 @@ using System;
 using JsonConfig;
 
 // Does the game's part: creates ClientConfigs, which loads every table, and prints what it loaded.
+// With the argument wp8 the tables load through the platform deserializer.
+ClientConfigs.isWP8 = args.Length > 0 && args[0] == "wp8";
 new ClientConfigs();
 ClientConfigs cfg = ClientConfigs.Self;
 

@@ -6,14 +6,18 @@ using Xunit;
 
 public class ClientConfigsTests
 {
+    internal static ConfigFile[] Tables(PublicConfigs cfg)
+    {
+        return new[] { cfg.CfgBullet, cfg.CfgDefener, cfg.CfgFloor, cfg.CfgMonster, cfg.CfgProp,
+            cfg.CfgSkill, cfg.CfgStrength, cfg.CfgTollgate, cfg.CfgDialog };
+    }
+
     [Fact]
     public void NewClientConfigsLoadsTheNineTablesAndSetsSelf()
     {
         ClientConfigs cfg = new ClientConfigs();
         Assert.Same(cfg, ClientConfigs.Self);
-        ConfigFile[] tables = { cfg.CfgBullet, cfg.CfgDefener, cfg.CfgFloor, cfg.CfgMonster, cfg.CfgProp,
-            cfg.CfgSkill, cfg.CfgStrength, cfg.CfgTollgate, cfg.CfgDialog };
-        Assert.All(tables, t => Assert.NotEmpty(t.GetAllItem()));
+        Assert.All(Tables(cfg), t => Assert.NotEmpty(t.GetAllItem()));
         Assert.Equal(201, cfg.CfgFloor.FindItem<FloorItem>(1).floorContent[0].monster_id);
         Assert.Equal(2, cfg.CfgStrength.FindItem<StrengthItem>(1).strenth_value.Count);
     }
@@ -44,6 +48,28 @@ public class ClientConfigsTests
         finally
         {
             File.WriteAllText(file, text);
+        }
+    }
+}
+
+public class DataSerializationTests
+{
+    [Fact]
+    public void WithIsWP8TheTablesLoadThroughDataSerializationAlike()
+    {
+        ClientConfigs plain = new ClientConfigs();
+        ClientConfigs.isWP8 = true;
+        try
+        {
+            ClientConfigs wp8 = new ClientConfigs();
+            Assert.Equal(ClientConfigsTests.Tables(plain).Select(t => t.GetAllItem().Keys), ClientConfigsTests.Tables(wp8).Select(t => t.GetAllItem().Keys));
+            Assert.Equal(new[] { 101, 102 }, wp8.CfgDefener.FindItem<DefenderItem>(2).bullet);
+            Assert.Equal(250, wp8.CfgStrength.FindItem<StrengthItem>(1).strenth_value[1].cost);
+            Assert.Equal(plain.CfgDialog.FindItem<DialogItem>(2).text, wp8.CfgDialog.FindItem<DialogItem>(2).text);
+        }
+        finally
+        {
+            ClientConfigs.isWP8 = false;
         }
     }
 }
