@@ -26,7 +26,7 @@ public class ClientConfigsTests
     public void GetAllListsGiveTheRowsOfTheirTables()
     {
         ClientConfigs cfg = new ClientConfigs();
-        Assert.Equal(new[] { "meadow", "cave" }, cfg.GetAllTollgate().Select(t => t.name).OrderByDescending(n => n));
+        Assert.Equal(new[] { "cave", "meadow" }, cfg.GetAllTollgate().Select(t => t.name).OrderBy(n => n));
         Assert.Equal("attack", Assert.Single(cfg.GetAllStrengthItem()).name);
         Assert.Equal(new[] { 1, 2 }, cfg.GetAllSkillItem().Select(s => s.id).OrderBy(i => i));
         Assert.Equal(new[] { "archer", "mage" }, cfg.GetAllDefenderItem().Select(d => d.name).OrderBy(n => n));
